@@ -1,0 +1,33 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Front half of ring slot 0. On a hit, it clears the shared move timer and parks both halves off
+/// screen.
+/// </summary>
+public class ringFront1_script : MonoBehaviour
+{
+    public GameObject selfBackRing;
+
+
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    { 
+    }
+
+    void OnTriggerEnter2D(Collider2D collision)
+    {
+        if (collision.gameObject.tag == "potato")
+        {
+            // A zero timer stops ringFront_script from moving this slot until its next spawn.
+            ringFront_script.ringfrontMoveTimer[0] = 0;
+            transform.position = new Vector3(ringFront_script.bulletResetPos, transform.position.y, transform.position.z);
+            // The paired back half is parked too, so both halves stay together at the same x.
+            selfBackRing.transform.position = new Vector3(ringFront_script.bulletResetPos, selfBackRing.transform.position.y, selfBackRing.transform.position.z);
+        }
+    }
+}

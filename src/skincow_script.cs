@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class skincow_script : MonoBehaviour {
+    private SpriteRenderer selfRenderer;
+    private Vector3 worldDimens;
+    private float worldScreenWidth;
+    private float worldScreenHeight;
+
+    void Start() {
+        worldDimens = Camera.main.ScreenToWorldPoint(new Vector3(
+        Screen.width,
+        Screen.height,
+        0
+        ));
+        worldScreenHeight = Camera.main.orthographicSize * 2f;
+        // Width follows the screen aspect: 10 units high at 1920x1080 gives 17.78.
+        worldScreenWidth = worldScreenHeight / Screen.height * Screen.width;
+        selfRenderer = GetComponent<SpriteRenderer>();
+        float width = selfRenderer.sprite.bounds.size.x;
+        float height = selfRenderer.sprite.bounds.size.y;
+        transform.localScale = new Vector3((worldScreenWidth / width)*0.14f, (worldScreenHeight / height)*0.08f, 1);
+        // Second column from right, upper row: edge minus 2/3 edge leaves edge/3, e.g. 2.96 for
+        // 8.89; y -6.
+        transform.position = new Vector3(worldDimens.x - 2*worldDimens.x/3, -6, -8);
+    }
+
+    // Update is called once per frame
+    void Update() {
+
+    }
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class skinegg_script : MonoBehaviour {
+    private SpriteRenderer selfRenderer;
+    private Vector3 worldDimens;
+    private float worldScreenWidth;
+    private float worldScreenHeight;
+    
+    void Start() {
+        worldDimens = Camera.main.ScreenToWorldPoint(new Vector3(
+        Screen.width,
+        Screen.height,
+        0
+        ));
+        worldScreenHeight = Camera.main.orthographicSize * 2f;
+        // The float height comes first, so the pixel sizes never meet in integer division.
+        worldScreenWidth = worldScreenHeight / Screen.height * Screen.width;
+        selfRenderer = GetComponent<SpriteRenderer>();
+        float width = selfRenderer.sprite.bounds.size.x;
+        float height = selfRenderer.sprite.bounds.size.y;
+        transform.localScale = new Vector3((worldScreenWidth / width)*0.14f, (worldScreenHeight / height)*0.08f, 1);
+        // Rightmost column, lower row: x is 2/3 of the right-edge x, y -7, directly under
+        // skincrab.
+        transform.position = new Vector3(worldDimens.x - 2 * worldDimens.x / 6, -7, -8);
+    }
+    // Update is called once per frame
+    void Update() {
+
+    }
+}
