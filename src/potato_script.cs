@@ -1269,7 +1269,7 @@ public class potato_script : MonoBehaviour
                     
                     aestpotatoAnim.Play(whichSprite + "_run");
                     aestsfxAnim.Play(whichSFX + "_anim");
-                    if (whichSprite == "default")
+                    if (whichSprite == "potato")
                     {
                         abilityRenderer.sprite = defaultAbility;
                     }
@@ -1842,7 +1842,7 @@ public class potato_script : MonoBehaviour
                     potatoRunHint_2 = 1;
                     PlayerPrefs.SetInt("potatoRunHint2", potatoRunHint_2);
 
-                    speedChangeEnabled = true;
+                    speedChangeEnabled = !waterSpecialist;
                     
                     startScore = true;
                     moveBackground = true;

@@ -22,7 +22,7 @@ namespace UnityEngine
         public static Action<string> Print = Console.WriteLine;
 
         static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
-        static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string), (MethodInfo, bool)> messages = new Dictionary<(Type, string), (MethodInfo, bool)>();
         static List<GameObject> objects = new List<GameObject>();
         static List<MonoBehaviour> scripts = new List<MonoBehaviour>();
         static List<Collider2D> colliders = new List<Collider2D>();
@@ -210,16 +210,18 @@ namespace UnityEngine
         static void Call(MonoBehaviour script, string message, params object[] arguments)
         {
             (Type, string) key = (script.GetType(), message);
-            if (!messages.TryGetValue(key, out MethodInfo method))
+            if (!messages.TryGetValue(key, out (MethodInfo, bool) found))
             {
-                method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                messages[key] = method;
+                MethodInfo declared = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                found = (declared, declared != null && declared.GetParameters().Length > 0);
+                messages[key] = found;
             }
+            (MethodInfo method, bool takesArgument) = found;
             if (method != null)
             {
                 try
                 {
-                    method.Invoke(script, method.GetParameters().Length == 0 ? null : arguments);
+                    method.Invoke(script, takesArgument ? arguments : null);
                 }
                 catch (TargetInvocationException failure)
                 {
