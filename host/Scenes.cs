@@ -163,7 +163,7 @@ public static class Scenes
 
         // The skin window and its buttons: the skins' and the zap sound's scripts lay out their
         // own buttons; the other sound buttons sit on two rows below them.
-        GameObject window = Button("aestheticsWindow");
+        GameObject window = Drawn("aestheticsWindow");
         window.transform.position = new Vector3(0, -7.5f, -7);
         window.transform.localScale = new Vector3(screenHalfWidth * 2, 5, 1);
         Transform buttons = Make("aestheticsButtons").transform;

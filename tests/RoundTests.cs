@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -103,6 +104,8 @@ public class RoundTests
             Assert.Equal("potato_square", game.State("potato"));
             Assert.Equal("square_anim", game.State("sfSprite"));
             KilledWithin(game, 18);
+            GameObject burnt = game.Get("circleFire").Children().First(shape => shape.GetComponent<Animator>().state == "fireCircle_vanish").gameObject;
+            Assert.False(burnt.GetComponent<CircleCollider2D>().enabled);
         }
     }
 
