@@ -1,5 +1,7 @@
 // The host's scenes: each is built in code as the editor's scene would hold it, with blank placeholder art and silent sounds.
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -13,10 +15,28 @@ public static class Scenes
         Engine.RegisterScene("Game_Scene", BuildGame);
     }
 
-    /// <summary>A blank placeholder sprite, one world unit square.</summary>
+    static readonly Dictionary<string, Sprite> art = new Dictionary<string, Sprite>(StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>A blank placeholder sprite, one world unit square; one asset per name.</summary>
     static Sprite Art(string name)
     {
-        return new Sprite(name, 1, 1);
+        if (!art.ContainsKey(name))
+        {
+            art[name] = new Sprite(name, 1, 1);
+        }
+        return art[name];
+    }
+
+    /// <summary>Fills every sprite field that a script leaves empty with the placeholder named after the field.</summary>
+    static void ArtFor(MonoBehaviour script)
+    {
+        foreach (FieldInfo field in script.GetType().GetFields())
+        {
+            if (field.FieldType == typeof(Sprite) && field.GetValue(script) == null)
+            {
+                field.SetValue(script, Art(field.Name));
+            }
+        }
     }
 
     static GameObject Make(string name, string tag = "Untagged", Transform parent = null)
@@ -133,25 +153,7 @@ public static class Scenes
         player.rateYes = Button("rateYes", "rateYes");
         player.rateNo = Button("rateNo", "rateNo");
         player.abilityDesc = Drawn("abilityDesc");
-        player.defaultAbility = Art("defaultAbility");
-        player.whiteAbility = Art("whiteAbility");
-        player.pidgAbility = Art("pidgAbility");
-        player.cowAbility = Art("cowAbility");
-        player.crabAbility = Art("crabAbility");
-        player.brocAbility = Art("brocAbility");
-        player.oniAbility = Art("oniAbility");
-        player.cornAbility = Art("cornAbility");
-        player.fishAbility = Art("fishAbility");
-        player.eggAbility = Art("eggAbility");
         player.hintObject = Button("hintObject", "hint_object");
-        player.hint1 = Art("hint1");
-        player.hint2 = Art("hint2");
-        player.hint3 = Art("hint3");
-        player.hint4 = Art("hint4");
-        player.hint5 = Art("hint5");
-        player.hint6 = Art("hint6");
-        player.hint7 = Art("hint7");
-        player.hint8 = Art("hint8");
         player.roundSound = new AudioClip[7];
         for (int i = 0; i < player.roundSound.Length; i++)
         {
@@ -249,7 +251,6 @@ public static class Scenes
         mysteryBox_script box = Script<mysteryBox_script>(mysteryBox);
         box.mysteryPrize = Drawn("mysteryPrize");
         box.potatoSack = sack;
-        box.noPrize = Art("noPrize");
         // The prizes in the order of the box's keys: white, cat, heart, rainbow, dna, pidg, sun,
         // stick, cow, crab, broc, oni, zap, buni, cny, corn, fish, egg.
         box.whichAest = new GameObject[] { player.skin_white, player.sfx_cat, player.sfx_heart, player.sfx_rainbow, player.sfx_dna,
@@ -355,14 +356,11 @@ public static class Scenes
             Drawn("foreground_tile" + i, "Untagged", foreground.transform).GetComponent<SpriteRenderer>().sprite = Art("foreground1");
         }
         background_script layers = Script<background_script>(backGround);
-        Script<midground1_script>(midground1).midground1_1 = Art("midground1_1");
+        ArtFor(Script<midground1_script>(midground1));
         Script<foreground_script>(foreground);
         player.backGround = backGround;
-        player.backGround1 = Art("background1");
         player.midground1 = midground1;
-        player.midground1_1 = Art("midground1_1");
         player.foreground = foreground;
-        player.foreground1 = Art("foreground1");
 
         layers.ninjaText = ninjaText;
         layers.mysteryBox = mysteryBox;
@@ -387,28 +385,6 @@ public static class Scenes
         layers.midground1 = midground1;
         layers.foreground = foreground;
         layers.backgroundShield = shield;
-        layers.background1 = Art("background1");
-        layers.background2 = Art("background2");
-        layers.background3 = Art("background3");
-        layers.background4 = Art("background4");
-        layers.background5 = Art("background5");
-        layers.background6 = Art("background6");
-        layers.background7 = Art("background7");
-        layers.background8 = Art("background8");
-        layers.midground1_1 = Art("midground1_1");
-        layers.midground1_2 = Art("midground1_2");
-        layers.midground1_3 = Art("midground1_3");
-        layers.midground1_4 = Art("midground1_4");
-        layers.midground1_6 = Art("midground1_6");
-        layers.midground1_8 = Art("midground1_8");
-        layers.foreground1 = Art("foreground1");
-        layers.foreground2 = Art("foreground2");
-        layers.foreground3 = Art("foreground3");
-        layers.foreground4 = Art("foreground4");
-        layers.foreground5 = Art("foreground5");
-        layers.foreground6 = Art("foreground6");
-        layers.foreground7 = Art("foreground7");
-        layers.foreground8 = Art("foreground8");
 
         // Goodies wait along the top lane; the first where the potato runs.
         GameObject goodies = Make("goodies");
@@ -442,6 +418,9 @@ public static class Scenes
         player.randBubble = randBubble;
 
         Script<bgBorder_script>(Drawn("bgBorder"));
+        ArtFor(player);
+        ArtFor(layers);
+        ArtFor(box);
     }
 
     /// <summary>A ring half whose fire is a small box on the lower rim.</summary>

@@ -7,9 +7,16 @@ using Xunit;
 public class RoundTests
 {
     /// <summary>Plays round 1, then lets the rounds pass behind their hints until round n's hint shows, and taps it away.</summary>
-    static Play Reach(int round, int seed, string savedPrefs = "")
+    static Play Reach(int round, int seed, string savedPrefs = "", string skin = null)
     {
         Play game = new Play("Game_Scene", seed, "potatoRunHint1=1 " + savedPrefs);
+        if (skin != null)
+        {
+            game.TapOn("potatoSack");
+            game.Wait(0.3f);
+            game.TapOn(skin);
+            game.TapOn("potatoSack");
+        }
         game.TapMiddle();
         game.Dodge(20);
         Assert.True(game.WaitUntil(() => potato_script.roundNumber == round && game.Shown("hintObject") && game.Sprite("hintObject") == "hint" + round, 200));
@@ -171,16 +178,9 @@ public class RoundTests
     [Fact]
     public void FishSkinKeepsRoundTwoFreeOfSpeedUpsAfterItsHint()
     {
-        using (Play game = new Play("Game_Scene", 11, "potatoRunHint1=1 potatoRunskinFish=1"))
+        using (Play game = Reach(2, 11, "potatoRunskinFish=1", "skin_fish"))
         {
-            game.TapOn("potatoSack");
-            game.Wait(0.3f);
-            game.TapOn("skin_fish");
-            game.TapOn("potatoSack");
-            game.TapMiddle();
-            game.Dodge(20);
-            Assert.True(game.WaitUntil(() => potato_script.roundNumber == 2 && game.Shown("hintObject"), 200));
-            game.TapOn("hintObject");
+            Assert.Equal("fish_swim", game.State("potato"));
             Assert.False(potato_script.speedChangeEnabled);
             game.Wait(7);
             Assert.Equal(2f, bullet_script.scrollSpeed2);

@@ -6,7 +6,6 @@ namespace UnityEngine.Purchasing
 {
     public enum ProductType
     {
-        Consumable,
         NonConsumable
     }
 
@@ -18,14 +17,12 @@ namespace UnityEngine.Purchasing
 
     public enum InitializationFailureReason
     {
-        PurchasingUnavailable,
-        NoProductsAvailable
+        PurchasingUnavailable
     }
 
     public enum PurchaseFailureReason
     {
-        PaymentDeclined,
-        ProductUnavailable
+        PaymentDeclined
     }
 
     public class ProductDefinition

@@ -105,7 +105,6 @@ namespace UnityEngine
             {
                 animator.Advance(FrameTime);
             }
-            Time.time += FrameTime;
             Input.EndFrame();
             if (pendingScene != null)
             {
@@ -234,7 +233,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; } = Engine.FrameTime;
-        public static float time { get; internal set; }
     }
 
     public enum KeyCode

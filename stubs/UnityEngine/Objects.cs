@@ -73,7 +73,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
         public string tag { get { return gameObject.tag; } }
-        public string name { get { return gameObject.name; } }
 
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
         public T[] GetComponents<T>() where T : class { return gameObject.GetComponents<T>(); }
@@ -105,8 +104,7 @@ namespace UnityEngine
         public Vector3 position;
         public Vector3 localScale = new Vector3(1, 1, 1);
         readonly List<Transform> children = new List<Transform>();
-
-        public Transform parent { get; private set; }
+        Transform parent;
         public int childCount { get { return children.Count; } }
 
         public Transform GetChild(int index) { return children[index]; }
