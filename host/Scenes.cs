@@ -89,9 +89,9 @@ public static class Scenes
         camera.AddComponent<Camera>();
     }
 
-    static IAPManager StoreManager()
+    static void StoreManager()
     {
-        return Script<IAPManager>(Make("IAPManager"));
+        Script<IAPManager>(Make("IAPManager"));
     }
 
     static void BuildLogo()
@@ -104,8 +104,8 @@ public static class Scenes
     static void BuildTitle()
     {
         Camera();
-        Script<leaderBrd_script>(Button("leaderboardButton"));
-        Script<iapButton_script>(Button("storeButton"));
+        Script<leaderBrd_script>(Drawn("leaderboardButton"));
+        Script<iapButton_script>(Drawn("storeButton"));
         Script<adObject_script>(Make("adObject"));
         GameObject mine = Button("mine");
         mine.transform.position = new Vector3(0, 1.5f, -1);
@@ -139,7 +139,7 @@ public static class Scenes
         potato_script player = potato.AddComponent<potato_script>();
         potato.AddComponent<Animator>();
         // The solid circle comes first (Start disables it; round 4 lands with it), then the
-        // trigger the hazards touch: about half a unit across a 2-unit sprite.
+        // trigger the hazards touch: a unit across, inside the 2-unit sprite.
         potato.AddComponent<CircleCollider2D>().radius = 0.24f;
         CircleCollider2D potatoTrigger = potato.AddComponent<CircleCollider2D>();
         potatoTrigger.radius = 0.24f;
