@@ -58,6 +58,14 @@ public static class Scenes
         return made;
     }
 
+    /// <summary>A drawn object with an animator.</summary>
+    static GameObject Animated(string name, string tag = "Untagged", Transform parent = null)
+    {
+        GameObject made = Drawn(name, tag, parent);
+        made.AddComponent<Animator>();
+        return made;
+    }
+
     /// <summary>A drawn object with a trigger box that taps and contacts find.</summary>
     static GameObject Button(string name, string tag = "Untagged", Transform parent = null)
     {
@@ -200,12 +208,10 @@ public static class Scenes
         player.sfx_zap = soundButtons[7];
         player.sfx_buni = soundButtons[8];
         player.sfx_cny = soundButtons[9];
-        player.aestPotato = Drawn("aestPotato", "Untagged", buttons);
+        player.aestPotato = Animated("aestPotato", "Untagged", buttons);
         player.aestPotato.transform.position = new Vector3(-1, -5.3f, -8);
-        player.aestPotato.AddComponent<Animator>();
-        player.aestSFX = Drawn("aestSFX", "Untagged", buttons);
+        player.aestSFX = Animated("aestSFX", "Untagged", buttons);
         player.aestSFX.transform.position = new Vector3(1, -5.3f, -8);
-        player.aestSFX.AddComponent<Animator>();
         player.skin_selection = Drawn("skin_selection");
         player.sfx_selection = Drawn("sfx_selection");
 
@@ -220,7 +226,7 @@ public static class Scenes
         GameObject fireShooterLeft = Make("fireShooterLeft");
         for (int i = 1; i <= 3; i++)
         {
-            Drawn("fireShooter" + i, "Untagged", fireShooter.transform).AddComponent<Animator>();
+            Animated("fireShooter" + i, "Untagged", fireShooter.transform);
             Make("fireShooterRight" + i, "Untagged", fireShooterRight.transform);
             Make("fireShooterLeft" + i, "Untagged", fireShooterLeft.transform);
         }
@@ -281,16 +287,14 @@ public static class Scenes
         GameObject bullets = Make("bullets");
         for (int i = 1; i <= 8; i++)
         {
-            GameObject bullet = Drawn("bullet" + i, "bullet", bullets.transform);
-            bullet.AddComponent<Animator>();
+            GameObject bullet = Animated("bullet" + i, "bullet", bullets.transform);
             bullet.AddComponent<CircleCollider2D>().isTrigger = true;
             Script(bullet, "bullet" + i + "_script");
         }
         GameObject fallingFire = Make("fallingFire");
         for (int i = 1; i <= 9; i++)
         {
-            GameObject fire = Drawn("fallingfire" + i, "bullet", fallingFire.transform);
-            fire.AddComponent<Animator>();
+            GameObject fire = Animated("fallingfire" + i, "bullet", fallingFire.transform);
             CircleCollider2D fireCollider = fire.AddComponent<CircleCollider2D>();
             fireCollider.isTrigger = true;
             fireCollider.radius = 0.3f;
@@ -301,15 +305,13 @@ public static class Scenes
         GameObject squareFire = Make("squareFire");
         for (int i = 1; i <= 5; i++)
         {
-            GameObject circle = Drawn("circle" + i, "circle", circleFire.transform);
+            GameObject circle = Animated("circle" + i, "circle", circleFire.transform);
             circle.AddComponent<Rigidbody2D>();
             circle.AddComponent<CircleCollider2D>().isTrigger = true;
-            circle.AddComponent<Animator>();
             Script(circle, "circle" + i + "_script");
-            GameObject square = Drawn("square" + i, "square", squareFire.transform);
+            GameObject square = Animated("square" + i, "square", squareFire.transform);
             square.AddComponent<Rigidbody2D>();
             square.AddComponent<BoxCollider2D>().isTrigger = true;
-            square.AddComponent<Animator>();
             Script(square, "square" + i + "_script");
         }
         circleSquare_script shapes = Script<circleSquare_script>(circleFire);
@@ -324,8 +326,7 @@ public static class Scenes
         bullets.AddComponent<AudioSource>();
         hazards.speedupSound = new AudioClip("speedup");
         hazards.slowdownSound = new AudioClip("slowdown");
-        hazards.speedChangeEffect = Drawn("speedChangeEffect");
-        hazards.speedChangeEffect.AddComponent<Animator>();
+        hazards.speedChangeEffect = Animated("speedChangeEffect");
         hazards.ringFront = ringFront;
         hazards.ringBack = ringBack;
         hazards.fallingFire = fallingFire;
@@ -337,10 +338,8 @@ public static class Scenes
         player.groundPlatform = ground;
         GameObject lava = Button("hotLava", "lava");
         player.hotLava = lava;
-        player.railwayTrack = Drawn("railwayTrack");
-        player.railwayTrack.AddComponent<Animator>();
-        player.railwaySprite = Drawn("railwaySprite");
-        player.railwaySprite.AddComponent<Animator>();
+        player.railwayTrack = Animated("railwayTrack");
+        player.railwaySprite = Animated("railwaySprite");
         player.staticBg = Drawn("staticBg");
         GameObject shield = Button("backgroundShield", "bgShield");
         player.backgroundShield = shield;
@@ -405,12 +404,9 @@ public static class Scenes
         player.highScoreValue = Label("highScoreValue");
         player.goodiesValue = Label("goodiesValue");
         player.specialButton = Drawn("specialButton");
-        player.sfSprite = Drawn("sfSprite");
-        player.sfSprite.AddComponent<Animator>();
-        player.sfSprite2 = Drawn("sfSprite2");
-        player.sfSprite2.AddComponent<Animator>();
-        player.sfSprite3 = Drawn("sfSprite3");
-        player.sfSprite3.AddComponent<Animator>();
+        player.sfSprite = Animated("sfSprite");
+        player.sfSprite2 = Animated("sfSprite2");
+        player.sfSprite3 = Animated("sfSprite3");
         player.bubbleShield = Drawn("bubbleShield");
         GameObject randBubble = Drawn("randBubble", "randBubble");
         randBubble.AddComponent<CircleCollider2D>().isTrigger = true;
@@ -426,8 +422,7 @@ public static class Scenes
     /// <summary>A ring half whose fire is a small box on the lower rim.</summary>
     static GameObject Ring(string name, Transform parent)
     {
-        GameObject ring = Drawn(name, "bullet", parent);
-        ring.AddComponent<Animator>();
+        GameObject ring = Animated(name, "bullet", parent);
         BoxCollider2D rim = ring.AddComponent<BoxCollider2D>();
         rim.isTrigger = true;
         rim.size = new Vector2(0.15f, 0.2f);
