@@ -10,7 +10,8 @@ using UnityEngine;
 /// <summary>
 /// One launch of the game for a test: the game's static fields at their launch values (a new
 /// process would give the same), a fresh PlayerPrefs file, a seeded Random, and the log kept.
-/// Everything else goes through the host's scenes, frames, taps and the back key.
+/// Everything else goes through the host's scenes, frames, taps and the back key. savedPrefs holds
+/// what an earlier session saved, as key=value words.
 /// </summary>
 public sealed class Play : IDisposable
 {
