@@ -111,6 +111,15 @@ public sealed class Play : IDisposable
         Wait(0.05f);
     }
 
+    /// <summary>Opens the skin window from the sack, taps the skin and closes the window again.</summary>
+    public void PickSkin(string skin)
+    {
+        TapOn("potatoSack");
+        Wait(0.3f);
+        TapOn(skin);
+        TapOn("potatoSack");
+    }
+
     /// <summary>From the game scene's first frame: the first hint (if up) dismissed, then a run started.</summary>
     public void StartRun()
     {

@@ -12,10 +12,7 @@ public class RoundTests
         Play game = new Play("Game_Scene", seed, "potatoRunHint1=1 " + savedPrefs);
         if (skin != null)
         {
-            game.TapOn("potatoSack");
-            game.Wait(0.3f);
-            game.TapOn(skin);
-            game.TapOn("potatoSack");
+            game.PickSkin(skin);
         }
         game.TapMiddle();
         game.Dodge(20);

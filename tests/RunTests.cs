@@ -117,10 +117,7 @@ public class RunTests
     {
         using (Play game = new Play("Game_Scene", 5, "potatoRunHint1=1 potatoRunskinCow=1"))
         {
-            game.TapOn("potatoSack");
-            game.Wait(0.3f);
-            game.TapOn("skin_cow");
-            game.TapOn("potatoSack");
+            game.PickSkin("skin_cow");
             game.TapMiddle();
             Assert.Equal(1f, background_script.speedUpFactor);
             game.Wait(0.4f);
