@@ -208,7 +208,7 @@ public class background_script : MonoBehaviour {
 		for (int i = 1; i < transform.childCount; i++)
 		{
 			//rightIndex is not used in this repositioning, since there is no point, the modulo already repositoned the next i correct
-			layers[i].position = layers [i - 1].position + new Vector3 (worldScreenWidth * parameters_script.backgroundWidthScale, 0f, parameters_script.backgroundZ);  
+			layers[i].position = layers [i - 1].position + new Vector3 (worldScreenWidth * parameters_script.backgroundWidthScale, 0f, 0f);  
 		}
 
 

@@ -153,7 +153,7 @@ public class bullet_script : MonoBehaviour
         speedChangeRenderer = speedChangeEffect.GetComponent<SpriteRenderer>();
         speedChangeAnim = speedChangeEffect.GetComponent<Animator>();
         // Just in front of the border at -5 so the speed-change effect draws over it.
-        speedChangeEffect.transform.position = new Vector3(0, 0, -4.9f);
+        speedChangeEffect.transform.position = new Vector3(0, 0, -5.1f);
 
         float speedChangeSpriteWidth = speedChangeRenderer.sprite.bounds.size.x;
         float speedChangeSpriteHeight = speedChangeRenderer.sprite.bounds.size.y;
@@ -162,8 +162,8 @@ public class bullet_script : MonoBehaviour
               (worldScreenHeight / speedChangeSpriteHeight) * parameters_script.backgroundHeightScale,
               1);
 
-        // Square arrays are filled in the circle loop, so both groups must have the same child
-        // count.
+        // Square arrays are filled in the circle loop, and past the circle count in a loop of their
+        // own, so squareFire must have at least as many children.
         circleFireChild = new Transform[circleFire.transform.childCount];
         squareFireChild = new Transform[squareFire.transform.childCount];
         circleRigid = new Rigidbody2D[circleFire.transform.childCount];
@@ -173,6 +173,11 @@ public class bullet_script : MonoBehaviour
             circleFireChild[i] = circleFire.transform.GetChild(i);
             squareFireChild[i] = squareFire.transform.GetChild(i);
             circleRigid[i] = circleFireChild[i].GetComponent<Rigidbody2D>();
+            squareRigid[i] = squareFireChild[i].GetComponent<Rigidbody2D>();
+        }
+        for (int i = circleFire.transform.childCount; i < squareFire.transform.childCount; i++)
+        {
+            squareFireChild[i] = squareFire.transform.GetChild(i);
             squareRigid[i] = squareFireChild[i].GetComponent<Rigidbody2D>();
         }
     }
@@ -412,6 +417,12 @@ public class bullet_script : MonoBehaviour
                     // falling further while parked.
                     circleRigid[i].isKinematic = true;
                     circleRigid[i].velocity = new Vector3(0, 0, 0);
+                    squareRigid[i].isKinematic = true;
+                    squareRigid[i].velocity = new Vector3(0, 0, 0);
+                }
+                for (int i = circleFire.transform.childCount; i < squareFire.transform.childCount; i++)
+                {
+                    squareFireChild[i].position = new Vector3(4f, 0, parameters_script.bulletZ);
                     squareRigid[i].isKinematic = true;
                     squareRigid[i].velocity = new Vector3(0, 0, 0);
                 }

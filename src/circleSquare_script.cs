@@ -100,6 +100,23 @@ public class circleSquare_script : MonoBehaviour
             circleMoveTimer[i] = 0f;
             squareMoveTimer[i] = 0f;
         }
+        // Square children beyond the circle count get the same setup on their own.
+        for (int i = transform.childCount; i < fireSquare.transform.childCount; i++)
+        {
+            squareChild[i] = fireSquare.transform.GetChild(i);
+            squareRenderer[i] = squareChild[i].GetComponent<SpriteRenderer>();
+            squareRigid[i] = squareChild[i].GetComponent<Rigidbody2D>();
+            squareRigid[i].isKinematic = true;
+            squareCollider[i] = squareChild[i].GetComponent<BoxCollider2D>();
+            squareCollider[i].enabled = false;
+            squareAnimator[i] = squareChild[i].GetComponent<Animator>();
+
+            float squareSpriteWidth = squareRenderer[i].sprite.bounds.size.x;
+            float squareSpriteHeight = squareRenderer[i].sprite.bounds.size.y;
+            squareChild[i].localScale = new Vector3((worldScreenWidth / squareSpriteWidth) * parameters_script.squareWidthScale, (worldScreenHeight / squareSpriteHeight) * parameters_script.squareHeightScale, 1);
+            squareChild[i].position = new Vector3(0, -4f, parameters_script.bulletZ);
+            squareMoveTimer[i] = 0f;
+        }
     }
 
     /// <summary>
@@ -163,11 +180,11 @@ public class circleSquare_script : MonoBehaviour
                 spawnTimer = bullet_script.shapeSpawnTimer;
             }
 
-            for (int i = 0; i < transform.childCount; i++)
+            for (int i = 0; i < fireSquare.transform.childCount; i++)
             {
                 // Caps falling speed at the launch speed so a shape never falls faster than it was
                 // thrown.
-                if (circleRigid[i].velocity.y < -upVelocity)
+                if (i < transform.childCount && circleRigid[i].velocity.y < -upVelocity)
                 {
                     circleRigid[i].velocity = new Vector3(circleRigid[i].velocity.x, -upVelocity, 0);
                 }

@@ -1254,6 +1254,7 @@ public class potato_script : MonoBehaviour
                 Social.ReportScore(runDistance, "Lead_Potatoes", (bool success) =>
                 {
                 });
+                DestroyInterStitial();
                 SceneManager.LoadScene("Title_Scene", LoadSceneMode.Single);
             }
             else if (chechRaycast.collider != null && chechRaycast.collider.tag == "potatosack" && !hintIsUp && !rateIsUp)
@@ -1369,6 +1370,7 @@ public class potato_script : MonoBehaviour
             }
             else if (!aestheticsUp && !hintIsUp && !rateIsUp)
             {
+                DestroyInterStitial();
                 RequestInterstitial();
                 showNinjaText = false;
                 ninjaText.text = string.Empty;
@@ -1783,13 +1785,18 @@ public class potato_script : MonoBehaviour
                     }
                     else
                     {
+                        abilityRenderer.enabled = false;
                         aestheticsUp = false;
+                        highScoreValue.text = currentHighScore.ToString() + "cm";
                         aestpotatoAnim.Play("potato_empty");
                         aestsfxAnim.Play("default_anim");
                     }
 
-                    aestpotatoAnim.Play(whichSprite + "_run");
-                    aestsfxAnim.Play(whichSFX + "_anim");
+                    if (aestheticsUp)
+                    {
+                        aestpotatoAnim.Play(whichSprite + "_run");
+                        aestsfxAnim.Play(whichSFX + "_anim");
+                    }
                     if (hasStarted)
                     {
                         potatoAnimator.Play(whichSprite + "_fries");
@@ -1819,6 +1826,7 @@ public class potato_script : MonoBehaviour
                 Social.ReportScore(runDistance, "Lead_Potatoes", (bool success) =>
                 {
                 });
+                DestroyInterStitial();
                 SceneManager.LoadScene("Title_Scene", LoadSceneMode.Single);
             }
             else if (chechRaycast.collider != null && chechRaycast.collider.tag == "hint_object")
@@ -2103,6 +2111,7 @@ public class potato_script : MonoBehaviour
                 Social.ReportScore(runDistance, "Lead_Potatoes", (bool success) =>
                 {
                 });
+                DestroyInterStitial();
                 SceneManager.LoadScene("Title_Scene", LoadSceneMode.Single);
             }
         }

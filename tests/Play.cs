@@ -150,6 +150,24 @@ public sealed class Play : IDisposable
         }
     }
 
+    /// <summary>Plays round 6 as a player would, taking the shape of the nearest thrown one, until the condition holds; false if it never did in that time.</summary>
+    public bool MatchShapesUntil(Func<bool> condition, float seconds)
+    {
+        bool tapped = false;
+        return WaitUntil(() =>
+        {
+            Transform nearest = Get("circleFire").Children().Concat(Get("squareFire").Children())
+                .Where(shape => !shape.GetComponent<Rigidbody2D>().isKinematic)
+                .OrderBy(shape => (shape.position - At("potato")).magnitude).FirstOrDefault();
+            tapped = !tapped && nearest != null && State("potato") != "potato_" + nearest.tag;
+            if (tapped)
+            {
+                Engine.Tap(540, 960);
+            }
+            return condition();
+        }, seconds);
+    }
+
     bool FireNear(float laneY)
     {
         float x = At("potato").x;

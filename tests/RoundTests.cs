@@ -7,9 +7,16 @@ using Xunit;
 public class RoundTests
 {
     /// <summary>Plays round 1, then lets the rounds pass behind their hints until round n's hint shows, and taps it away.</summary>
-    static Play Reach(int round, int seed, string savedPrefs = "", string skin = null)
+    static Play Reach(int round, int seed, string savedPrefs = "", string skin = null, System.Action<Play> rebuild = null)
     {
         Play game = new Play("Game_Scene", seed, "potatoRunHint1=1 " + savedPrefs);
+        if (rebuild != null)
+        {
+            // The scene loads again, as on a return from the title, changed before its scripts start.
+            Engine.LoadScene("Game_Scene");
+            rebuild(game);
+            Engine.Frame();
+        }
         if (skin != null)
         {
             game.PickSkin(skin);
@@ -110,6 +117,28 @@ public class RoundTests
             KilledWithin(game, 18);
             GameObject burnt = game.Get("circleFire").Children().First(shape => shape.GetComponent<Animator>().state == "fireCircle_vanish").gameObject;
             Assert.False(burnt.GetComponent<CircleCollider2D>().enabled);
+        }
+    }
+
+    [Fact]
+    public void RoundSixThrowsAndParksSquaresBeyondASmallerCirclePool()
+    {
+        System.Action<Play> oneCircle = scene =>
+        {
+            Transform aside = new GameObject("aside").transform;
+            for (int i = 2; i <= 5; i++)
+            {
+                scene.Get("circle" + i).transform.SetParent(aside);
+                scene.Get("circle" + i).transform.position = new Vector3(0, 50, 0);
+            }
+        };
+        using (Play game = Reach(6, 15, "", null, oneCircle))
+        {
+            Rigidbody2D square = game.Get("square2").GetComponent<Rigidbody2D>();
+            bool thrown = false;
+            Assert.True(game.MatchShapesUntil(() => (thrown |= !square.isKinematic) && game.At("square2").x == 4, 8));
+            Assert.True(square.isKinematic);
+            Assert.True(potato_script.gameStarted);
         }
     }
 
