@@ -162,8 +162,6 @@ public class bullet_script : MonoBehaviour
               (worldScreenHeight / speedChangeSpriteHeight) * parameters_script.backgroundHeightScale,
               1);
 
-        // Square arrays are filled in the circle loop, and past the circle count in a loop of their
-        // own, so squareFire must have at least as many children.
         circleFireChild = new Transform[circleFire.transform.childCount];
         squareFireChild = new Transform[squareFire.transform.childCount];
         circleRigid = new Rigidbody2D[circleFire.transform.childCount];
@@ -171,11 +169,9 @@ public class bullet_script : MonoBehaviour
         for (int i = 0; i < circleFire.transform.childCount; i++)
         {
             circleFireChild[i] = circleFire.transform.GetChild(i);
-            squareFireChild[i] = squareFire.transform.GetChild(i);
             circleRigid[i] = circleFireChild[i].GetComponent<Rigidbody2D>();
-            squareRigid[i] = squareFireChild[i].GetComponent<Rigidbody2D>();
         }
-        for (int i = circleFire.transform.childCount; i < squareFire.transform.childCount; i++)
+        for (int i = 0; i < squareFire.transform.childCount; i++)
         {
             squareFireChild[i] = squareFire.transform.GetChild(i);
             squareRigid[i] = squareFireChild[i].GetComponent<Rigidbody2D>();
@@ -412,15 +408,12 @@ public class bullet_script : MonoBehaviour
                 for (int i = 0; i < circleFire.transform.childCount; i++)
                 {
                     circleFireChild[i].position = new Vector3(4f, 0, parameters_script.bulletZ);
-                    squareFireChild[i].position = new Vector3(4f, 0, parameters_script.bulletZ);
                     // Making the rigidbodies kinematic with zero velocity stops thrown shapes from
                     // falling further while parked.
                     circleRigid[i].isKinematic = true;
                     circleRigid[i].velocity = new Vector3(0, 0, 0);
-                    squareRigid[i].isKinematic = true;
-                    squareRigid[i].velocity = new Vector3(0, 0, 0);
                 }
-                for (int i = circleFire.transform.childCount; i < squareFire.transform.childCount; i++)
+                for (int i = 0; i < squareFire.transform.childCount; i++)
                 {
                     squareFireChild[i].position = new Vector3(4f, 0, parameters_script.bulletZ);
                     squareRigid[i].isKinematic = true;

@@ -65,8 +65,6 @@ public class circleSquare_script : MonoBehaviour
         squareCollider = new BoxCollider2D[fireSquare.transform.childCount];
         squareAnimator = new Animator[fireSquare.transform.childCount];
 
-        // Square children are indexed with the circle count, so fireSquare must have at least as
-        // many children.
         for (int i = 0; i < transform.childCount; i++)
         {
             circleChild[i] = transform.GetChild(i);
@@ -79,29 +77,15 @@ public class circleSquare_script : MonoBehaviour
             circleCollider[i].enabled = false;
             circleAnimator[i] = circleChild[i].GetComponent<Animator>();
 
-            squareChild[i] = fireSquare.transform.GetChild(i);
-            squareRenderer[i] = squareChild[i].GetComponent<SpriteRenderer>();
-            squareRigid[i] = squareChild[i].GetComponent<Rigidbody2D>();
-            squareRigid[i].isKinematic = true;
-            squareCollider[i] = squareChild[i].GetComponent<BoxCollider2D>();
-            squareCollider[i].enabled = false;
-            squareAnimator[i] = squareChild[i].GetComponent<Animator>();
-
             float circleSpriteWidth = circleRenderer[i].sprite.bounds.size.x;
             float circleSpriteHeight = circleRenderer[i].sprite.bounds.size.y;
-            float squareSpriteWidth = squareRenderer[i].sprite.bounds.size.x;
-            float squareSpriteHeight = squareRenderer[i].sprite.bounds.size.y;
 
             circleChild[i].localScale = new Vector3((worldScreenWidth / circleSpriteWidth) * parameters_script.circleWidthScale, (worldScreenHeight / circleSpriteHeight) * parameters_script.circleHeightScale, 1);
-            squareChild[i].localScale = new Vector3((worldScreenWidth / squareSpriteWidth) * parameters_script.squareWidthScale, (worldScreenHeight / squareSpriteHeight) * parameters_script.squareHeightScale, 1);
 
             circleChild[i].position = new Vector3(0, 4f, parameters_script.bulletZ);
-            squareChild[i].position = new Vector3(0, -4f, parameters_script.bulletZ);
             circleMoveTimer[i] = 0f;
-            squareMoveTimer[i] = 0f;
         }
-        // Square children beyond the circle count get the same setup on their own.
-        for (int i = transform.childCount; i < fireSquare.transform.childCount; i++)
+        for (int i = 0; i < fireSquare.transform.childCount; i++)
         {
             squareChild[i] = fireSquare.transform.GetChild(i);
             squareRenderer[i] = squareChild[i].GetComponent<SpriteRenderer>();
@@ -113,7 +97,9 @@ public class circleSquare_script : MonoBehaviour
 
             float squareSpriteWidth = squareRenderer[i].sprite.bounds.size.x;
             float squareSpriteHeight = squareRenderer[i].sprite.bounds.size.y;
+
             squareChild[i].localScale = new Vector3((worldScreenWidth / squareSpriteWidth) * parameters_script.squareWidthScale, (worldScreenHeight / squareSpriteHeight) * parameters_script.squareHeightScale, 1);
+
             squareChild[i].position = new Vector3(0, -4f, parameters_script.bulletZ);
             squareMoveTimer[i] = 0f;
         }
@@ -180,14 +166,17 @@ public class circleSquare_script : MonoBehaviour
                 spawnTimer = bullet_script.shapeSpawnTimer;
             }
 
-            for (int i = 0; i < fireSquare.transform.childCount; i++)
+            for (int i = 0; i < transform.childCount; i++)
             {
                 // Caps falling speed at the launch speed so a shape never falls faster than it was
                 // thrown.
-                if (i < transform.childCount && circleRigid[i].velocity.y < -upVelocity)
+                if (circleRigid[i].velocity.y < -upVelocity)
                 {
                     circleRigid[i].velocity = new Vector3(circleRigid[i].velocity.x, -upVelocity, 0);
                 }
+            }
+            for (int i = 0; i < fireSquare.transform.childCount; i++)
+            {
                 if (squareRigid[i].velocity.y < -upVelocity)
                 {
                     squareRigid[i].velocity = new Vector3(squareRigid[i].velocity.x, -upVelocity, 0);
